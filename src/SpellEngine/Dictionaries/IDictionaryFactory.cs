@@ -1,0 +1,7 @@
+namespace ReSpeller.SpellEngine.Dictionaries
+{
+  public interface IDictionaryFactory
+  {
+    IUserInternalDictionary CreateDictionary(string language);
+  }
+}

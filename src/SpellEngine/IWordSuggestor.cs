@@ -1,0 +1,9 @@
+using System.Collections.Generic;
+
+namespace ReSpeller.SpellEngine
+{
+  public interface IWordSuggestor
+  {
+    List<string> Suggest(string word);
+  }
+}

@@ -1,0 +1,8 @@
+namespace ReSpeller.SpellEngine
+{
+  public enum TextPartType
+  {
+    Word,
+    NotAWord
+  }
+}
