@@ -32,10 +32,7 @@ namespace JetBrains.ReSharper.Refactorings.RenameNamespace
   {
     public RenameNamespaceRefactoringWorkflow(string actionId)
     {
-      ActionId = actionId;
     }
-
-    public string ActionId { get; private set; }
 
     /// <summary>
     /// The namespace to rename, told by the caller.
