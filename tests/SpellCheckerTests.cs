@@ -3,6 +3,7 @@ using System.IO;
 using System.Linq;
 using JetBrains.Application.Settings.Store.Implementation;
 using ReSpeller.Settings;
+using ReSpeller.SpellEngine;
 using Xunit;
 
 namespace ReSpeller.Tests
@@ -69,35 +70,31 @@ namespace ReSpeller.Tests
     [Fact]
     public void AddWordToUserDict_KnownAtOnceAndAfterTheNextStart()
     {
-      var word = NewWord();
-      using (var checker = Checkers.Create(new ReSpellerSettings()))
-      {
-        Assert.False(checker.CheckWordSpelling(word));
-        checker.AddWordToUserDict(word);
-        Assert.True(checker.CheckWordSpelling(word));
-      }
-      using (var checker = Checkers.Create(new ReSpellerSettings()))
-      {
-        Assert.True(checker.CheckWordSpelling(word));
-      }
-      Assert.Contains(word, File.ReadAllLines(Path.Combine(Constants.UserDictDir, "en_us.user.txt")));
+      AssertAddedWordIsKnownAndStored((checker, word) => checker.AddWordToUserDict(word),
+        Path.Combine(Constants.UserDictDir, "en_us.user.txt"));
     }
 
     [Fact]
     public void AddWordToCustomDict_KnownAtOnceAndAfterTheNextStart()
     {
+      AssertAddedWordIsKnownAndStored((checker, word) => checker.AddWordToCustomDict(word),
+        Path.Combine(Constants.MainDictDir, "en_us.internal.txt"));
+    }
+
+    private static void AssertAddedWordIsKnownAndStored(Action<SpellChecker, string> add, string listFile)
+    {
       var word = NewWord();
       using (var checker = Checkers.Create(new ReSpellerSettings()))
       {
         Assert.False(checker.CheckWordSpelling(word));
-        checker.AddWordToCustomDict(word);
+        add(checker, word);
         Assert.True(checker.CheckWordSpelling(word));
       }
       using (var checker = Checkers.Create(new ReSpellerSettings()))
       {
         Assert.True(checker.CheckWordSpelling(word));
       }
-      Assert.Contains(word, File.ReadAllLines(Path.Combine(Constants.MainDictDir, "en_us.internal.txt")));
+      Assert.Contains(word, File.ReadAllLines(listFile));
     }
 
     /// <summary>
