@@ -6,11 +6,11 @@ using System.Collections.Generic;
 
 namespace ReSpeller.SpellEngine
 {
-    /// <summary>
-    /// Registered as a shell component. The single dictionary engine is shared by every caller, so
-    /// its use goes through one lock.
-    /// </summary>
-    [JetBrains.Application.ShellComponent]
+  /// <summary>
+  /// Registered as a shell component. The single dictionary engine is shared by every caller, so
+  /// its use goes through one lock.
+  /// </summary>
+  [JetBrains.Application.ShellComponent]
   public sealed class SpellChecker : System.IDisposable, ISpellChecker, ISingleLanguageWordStorage
   {
     private const string CurrentLanguage = "en_us";
@@ -18,7 +18,7 @@ namespace ReSpeller.SpellEngine
     private readonly IUserInternalDictionary myDictionary;
     private readonly ConfigurableWordChecker myWordChecker;
     private readonly IWordSuggestor myWordSuggestor;
-    private volatile object mySync = new object();
+    private readonly object mySync = new object();
 
     public SpellChecker(ISettingsStore store)
     {
