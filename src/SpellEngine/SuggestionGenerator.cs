@@ -28,8 +28,8 @@ namespace ReSpeller.SpellEngine
 
     public List<string> Generate(List<TextPart> innerNameParts, string prefix, string suffix)
     {
-      var normLsNames = Generate(innerNameParts);
-      return normLsNames.Select(s => prefix + s + suffix).ToList();
+      var innerNames = Generate(innerNameParts);
+      return innerNames.Select(s => prefix + s + suffix).ToList();
     }
 
     /// <summary>
@@ -122,8 +122,7 @@ namespace ReSpeller.SpellEngine
       mixes = mixes.Distinct().ToList();
       // Sorts by descending weight. List.Sort is unstable, so ties have no fixed order.
       mixes.Sort((textWeight1, textWeight2) => Math.Sign(textWeight2.Weight - textWeight1.Weight));
-      var res = mixes.Select(t => t.Text).ToList();
-      return res;
+      return mixes.Select(t => t.Text).ToList();
     }
 
   }

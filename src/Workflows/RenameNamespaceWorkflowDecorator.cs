@@ -173,9 +173,7 @@ namespace ReSpeller.Workflows
         var renameControl = page as RenameNamespaceControl;
         if (renameControl != null)
         {
-          var decorator = new RenameNamespaceControlDecorator(renameControl, mySuggests);
-
-          return decorator;
+          return new RenameNamespaceControlDecorator(renameControl, mySuggests);
         }
         return page;
       }
