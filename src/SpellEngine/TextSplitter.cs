@@ -31,14 +31,14 @@ namespace ReSpeller.SpellEngine
 
           // An apostrophe between letters stays inside the word, as in "don't". The extra i++
           // skips the next letter so the apostrophe-to-letter step doesn't split.
-          if (i >= 1 && i < text.Length - 1 && char.IsLetter(text[i - 1]) && curChar == '\'' && char.IsLetter(text[i + 1]))
+          if (i < text.Length - 1 && char.IsLetter(text[i - 1]) && curChar == '\'' && char.IsLetter(text[i + 1]))
           {
             i++;
             continue;
           }
 
           // Split to words and not-words sequences 
-          if (char.IsLetter(prevChar) == false && char.IsLetter(curChar) == true || char.IsLetter(prevChar) == true && char.IsLetter(curChar) == false)
+          if (!char.IsLetter(prevChar) && char.IsLetter(curChar) || char.IsLetter(prevChar) && !char.IsLetter(curChar))
           {
             var actStr = text.Substring(startSubstrPos, i - startSubstrPos);
             res.Add(new TextPart(actStr, char.IsLetter(prevChar) ? TextPartType.Word : TextPartType.NotAWord, startSubstrPos, i - 1));
@@ -46,7 +46,7 @@ namespace ReSpeller.SpellEngine
             continue;
           }
 
-          if (char.IsUpper(prevChar) == true && char.IsLower(curChar) == true)
+          if (char.IsUpper(prevChar) && char.IsLower(curChar))
           {
             // Skipped when the uppercase letter already starts the run, as in "Value", which would
             // otherwise leave an empty part.
@@ -60,7 +60,7 @@ namespace ReSpeller.SpellEngine
             continue;
           }
 
-          if (char.IsLower(prevChar) == true && char.IsUpper(curChar) == true)
+          if (char.IsLower(prevChar) && char.IsUpper(curChar))
           {
             var actStr = text.Substring(startSubstrPos, i - startSubstrPos);
             res.Add(new TextPart(actStr, TextPartType.Word, startSubstrPos, i - 1));
